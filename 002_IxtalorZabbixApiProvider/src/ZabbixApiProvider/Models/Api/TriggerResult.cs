@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Ixtalor.ZabbixApiProvider.Models.Api
+{
+    public class TriggerResult
+    {
+        public IEnumerable<int> Triggerids { get; set; } = new int[] { };
+    }
+}
