@@ -1,5 +1,4 @@
 using System.Dynamic;
-using Ixtalor.ZabbixApiProvider.HttpServices.Interfaces;
 using Ixtalor.ZabbixApiProvider.Models;
 using Ixtalor.ZabbixApiProvider.Models.Api;
 using Ixtalor.ZabbixApiProvider.Models.Base;

@@ -40,7 +40,7 @@ namespace Ixtalor.ZabbixApiProvider.HttpServices.Implementation
         public async Task<ZabbixGroup> Create(RequestData requestData, ZabbixGroupRequestModel value)
         {
             var payload = new { name = value.Name };
-            var zabbixResult = await _zabbixProvider.Get<GroupResult>(requestData, Type, payload);
+            var zabbixResult = await _zabbixProvider.Create<GroupResult>(requestData, Type, payload);
 
             var groupId = zabbixResult?.Groupids.FirstOrDefault();
             if (!groupId.HasValue)
