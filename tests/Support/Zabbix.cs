@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using Ixtalor.Plugins.Abstractions;
 using Ixtalor.ZabbixApiProvider.HttpServices;
 using Ixtalor.ZabbixApiProvider.Models;
 using Ixtalor.ZabbixApiProvider.Models.Domain.Groups;
@@ -6,6 +7,7 @@ using Ixtalor.ZabbixApiProvider.Models.Domain.Hosts;
 using Ixtalor.ZabbixApiProvider.Models.Domain.Items;
 using Ixtalor.ZabbixApiProvider.Models.Domain.Triggers;
 using Ixtalor.ZabbixApiProvider.Services;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -107,4 +109,25 @@ public static class Zabbix
 
     private static string Setting(string name, string defaultValue) =>
         Environment.GetEnvironmentVariable(name) is { Length: > 0 } value ? value : defaultValue;
+}
+
+/// <summary>Runs a plug-in's task through the services its bootstrap registers, as the platform does.</summary>
+public static class PluginTasks
+{
+    public static Task<IDictionary<string, object>> Run(IPluginTaskBootstrap bootstrap, IDictionary<string, object> variables)
+    {
+        var services = new ServiceCollection().AddLogging();
+        bootstrap.RegisterServiceProvider(services, new ConfigurationBuilder().Build());
+        var strategy = (IPluginTaskStrategy)services.BuildServiceProvider().GetRequiredService(bootstrap.PluginTask.StrategyType);
+        return strategy.Run(variables, Array.Empty<string>(), CancellationToken.None);
+    }
+
+    /// <summary>The settings of the local Zabbix, as a task's variables.</summary>
+    public static Dictionary<string, object> Variables() => new()
+    {
+        ["ApiUri"] = Zabbix.ApiUri,
+        ["Login"] = Zabbix.Login,
+        ["Password"] = Zabbix.Password,
+        ["StreamId"] = 1,
+    };
 }
