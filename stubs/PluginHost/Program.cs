@@ -12,6 +12,7 @@ using Newtonsoft.Json;
 IPluginTaskBootstrap[] bootstraps =
 {
     new Ixtalor.Plugins.ZabbixVersionCheck.PluginTaskBootstrap(),
+    new Ixtalor.Plugins.ZabbixEventsDataFlow.PluginTaskBootstrap(),
 };
 var commands = string.Join(", ", bootstraps.Select(x => x.PluginTask.Command));
 
