@@ -163,7 +163,11 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
             if (response.Error == null)
                 return response;
             if (repeatIfSessionError && response.Error.Code == SessionErrorCode)
+            {
+                // Сохраненная сессия могла завершиться: повтор выполняется с новым входом
+                requestData.SessionId = null;
                 return await MakeRequestAsync<T>(requestData, method, properties, false, true, timeout);
+            }
 
             throw new ZabbixResponseException(response.Error.Data, response.Error);
         }
@@ -220,6 +224,10 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
 
                 if (!location.IsAbsoluteUri)
                     location = new Uri(new Uri(uri).GetLeftPart(UriPartial.Authority) + location);
+
+                // Токен и пароль в теле запроса не передаются на другой узел
+                if (!string.Equals(location.Host, new Uri(uri).Host, StringComparison.OrdinalIgnoreCase))
+                    throw new System.Net.Http.HttpRequestException($"Redirect to another host '{location.Host}' is not allowed.");
 
                 return await GetResponse<T>(location.OriginalString, data, authToken, timeout, insecure);
             }

@@ -39,7 +39,7 @@ namespace Ixtalor.ZabbixApiProvider.Models.Domain.Items
         /// Идентификатор узла, которому принадлежит узел.
         /// </summary>
         [Required(ErrorMessage = "Требуется указать идентификатор узла, которому принадлежит узел.")]
-        public long HostId { get; set; }
+        public long? HostId { get; set; }
         /// <summary>
         /// Частота обновления данных.
         /// </summary>
