@@ -1,22 +1,28 @@
+using Ixtalor.ZabbixApiProvider.Configuration.MapperProfiles;
+using Ixtalor.ZabbixApiProvider.HttpServices;
+using Ixtalor.ZabbixApiProvider.HttpServices.Implementation;
+using Ixtalor.ZabbixApiProvider.Services;
+using Ixtalor.ZabbixApiProvider.Services.Implementation;
+
 namespace Microsoft.Extensions.DependencyInjection;
 
 public static class ServiceCollectionExtensions
 {
     public static IServiceCollection AddZabbixApiProvider(this IServiceCollection services)
     {
-        var mapperConfig = new Ixtalor.ZabbixApiProvider.Configuration.MapperProfiles.MapperConfig();
-        Ixtalor.ZabbixApiProvider.Configuration.MapperProfiles.ZabbixProfile.Register(mapperConfig);
+        var mapperConfig = new MapperConfig();
+        ZabbixProfile.Register(mapperConfig);
         services.AddSingleton(mapperConfig);
-        services.AddScoped<Ixtalor.ZabbixApiProvider.Services.IZabbixProvider, Ixtalor.ZabbixApiProvider.Services.Implementation.ZabbixProvider>();
-        services.AddScoped<Ixtalor.ZabbixApiProvider.HttpServices.IEventProvider, Ixtalor.ZabbixApiProvider.HttpServices.Implementation.EventProvider>();
-        services.AddScoped<Ixtalor.ZabbixApiProvider.HttpServices.IGroupProvider, Ixtalor.ZabbixApiProvider.HttpServices.Implementation.GroupProvider>();
-        services.AddScoped<Ixtalor.ZabbixApiProvider.HttpServices.IHistoryProvider, Ixtalor.ZabbixApiProvider.HttpServices.Implementation.HistoryProvider>();
-        services.AddScoped<Ixtalor.ZabbixApiProvider.HttpServices.IHostProvider, Ixtalor.ZabbixApiProvider.HttpServices.Implementation.HostProvider>();
-        services.AddScoped<Ixtalor.ZabbixApiProvider.HttpServices.IItemProvider, Ixtalor.ZabbixApiProvider.HttpServices.Implementation.ItemProvider>();
-        services.AddScoped<Ixtalor.ZabbixApiProvider.HttpServices.ILldRuleProvider, Ixtalor.ZabbixApiProvider.HttpServices.Implementation.LldRuleProvider>();
-        services.AddScoped<Ixtalor.ZabbixApiProvider.HttpServices.ITrendProvider, Ixtalor.ZabbixApiProvider.HttpServices.Implementation.TrendProvider>();
-        services.AddScoped<Ixtalor.ZabbixApiProvider.HttpServices.ITriggerProvider, Ixtalor.ZabbixApiProvider.HttpServices.Implementation.TriggerProvider>();
-        services.AddScoped<Ixtalor.ZabbixApiProvider.Services.ITriggerMacrosService, Ixtalor.ZabbixApiProvider.Services.Implementation.TriggerMacrosService>();
+        services.AddScoped<IZabbixProvider, ZabbixProvider>();
+        services.AddScoped<IEventProvider, EventProvider>();
+        services.AddScoped<IGroupProvider, GroupProvider>();
+        services.AddScoped<IHistoryProvider, HistoryProvider>();
+        services.AddScoped<IHostProvider, HostProvider>();
+        services.AddScoped<IItemProvider, ItemProvider>();
+        services.AddScoped<ILldRuleProvider, LldRuleProvider>();
+        services.AddScoped<ITrendProvider, TrendProvider>();
+        services.AddScoped<ITriggerProvider, TriggerProvider>();
+        services.AddScoped<ITriggerMacrosService, TriggerMacrosService>();
         
         return services;
     }

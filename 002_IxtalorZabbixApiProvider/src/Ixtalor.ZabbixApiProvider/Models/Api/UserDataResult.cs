@@ -1,11 +1,13 @@
+using Newtonsoft.Json;
+
 namespace Ixtalor.ZabbixApiProvider.Models.Api
 {
     public class UserDataResult
     {
-        [Newtonsoft.Json.JsonProperty("autologout")]
+        [JsonProperty("autologout")]
         public string AutoLogout { get; set; }
 
-        [Newtonsoft.Json.JsonProperty("sessionid")]
+        [JsonProperty("sessionid")]
         public string SessionId { get; set; }
     }
 }

@@ -3,11 +3,14 @@ using Ixtalor.ZabbixApiProvider.Configuration.Resolvers;
 using Ixtalor.ZabbixApiProvider.Exceptions;
 using Ixtalor.ZabbixApiProvider.Models;
 using Ixtalor.ZabbixApiProvider.Models.Api;
+using Mapster;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
 using System;
+using System.Dynamic;
 using System.Net;
+using System.Net.Http.Headers;
 using System.Text;
 using System.Threading;
 
@@ -41,7 +44,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// <summary>
         /// Получение статуса подключения к серверу
         /// </summary>
-        public async System.Threading.Tasks.Task<ZabbixStatusResponse> GetStatus(RequestData requestData)
+        public async Task<ZabbixStatusResponse> GetStatus(RequestData requestData)
         {
             try
             {
@@ -63,7 +66,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// (Доступно без аутентификации)
         /// </summary>
         /// <returns></returns>
-        public async System.Threading.Tasks.Task<ZabbixVersionResponse> GetVersion(RequestData requestData)
+        public async Task<ZabbixVersionResponse> GetVersion(RequestData requestData)
         {
             var response = await MakeRequestAsync<string>(requestData, "apiinfo.version", new { }, true, false, 30);
             return new ZabbixVersionResponse { Version = response.Result };
@@ -78,7 +81,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// <param name="properties">Параметры создаваемого объекта</param>
         /// <param name="timeout">Время в секундах до отмены запроса</param>
         /// <returns>Идентификаторы созданных объектов</returns>
-        public async System.Threading.Tasks.Task<T> Create<T>(RequestData requestData, string name, object properties, int timeout)
+        public async Task<T> Create<T>(RequestData requestData, string name, object properties, int timeout)
         {
             var response = await MakeRequestAsync<T>(requestData, $"{name}.create", properties, true, true, timeout);
             return response.Result;
@@ -93,7 +96,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// <param name="properties">Параметры возвращаемых объектов</param>
         /// <param name="timeout">Время в секундах до отмены запроса</param>
         /// <returns>Массив полученных объектов.</returns>
-        public async System.Threading.Tasks.Task<T> Get<T>(RequestData requestData, string name, object properties, int timeout)
+        public async Task<T> Get<T>(RequestData requestData, string name, object properties, int timeout)
         {
             var response = await MakeRequestAsync<T>(requestData, $"{name}.get", properties, true, true, timeout);
             return response.Result;
@@ -109,10 +112,10 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// <param name="properties">Параметры возвращаемых объектов</param>
         /// <param name="timeout">Время в секундах до отмены запроса</param>
         /// <returns>Массив полученных объектов</returns>
-        public async System.Threading.Tasks.Task<TMap> Get<T, TMap>(RequestData requestData, string name, object properties, int timeout)
+        public async Task<TMap> Get<T, TMap>(RequestData requestData, string name, object properties, int timeout)
         {
             var response = await MakeRequestAsync<T>(requestData, $"{name}.get", properties, true, true, timeout);
-            return Mapster.TypeAdapter.Adapt<TMap>(response.Result, _mapperConfig);
+            return TypeAdapter.Adapt<TMap>(response.Result, _mapperConfig);
         }
 
         /// <summary>
@@ -124,7 +127,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// <param name="properties">Параметры обновляемого объекта</param>
         /// <param name="timeout">Время в секундах до отмены запроса</param>
         /// <returns></returns>
-        public async System.Threading.Tasks.Task<T> Update<T>(RequestData requestData, string name, object properties, int timeout)
+        public async Task<T> Update<T>(RequestData requestData, string name, object properties, int timeout)
         {
             var response = await MakeRequestAsync<T>(requestData, $"{name}.update", properties, true, true, timeout);
             return response.Result;
@@ -139,7 +142,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// <param name="repeatIfSessionError">Повторить, если ошибка авторизации</param>
         /// <param name="useAuth">Использовать авторизацию</param>
         /// <param name="timeout">Время в секундах до отмены запроса</param>
-        private async System.Threading.Tasks.Task<ZabbixApiResponse<T>> MakeRequestAsync<T>(
+        private async Task<ZabbixApiResponse<T>> MakeRequestAsync<T>(
             RequestData requestData,
             string method,
             object properties,
@@ -147,7 +150,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
             bool useAuth = true,
             int timeout = DefaultTimeOut)
         {
-            dynamic data = new System.Dynamic.ExpandoObject();
+            dynamic data = new ExpandoObject();
             data.jsonrpc = "2.0";
             data.method = method;
             data.@params = properties;
@@ -176,7 +179,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// Позволяет авторизоваться в системе Zabbix используя логин и пароль.
         /// </summary>
         /// <returns>Токен авторизации</returns>
-        private async System.Threading.Tasks.Task<string> GetAuthToken(RequestData requestData, int timeout = DefaultTimeOut)
+        private async Task<string> GetAuthToken(RequestData requestData, int timeout = DefaultTimeOut)
         {
             var response = await Login(requestData, timeout);
             return response.SessionId;
@@ -192,7 +195,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// <param name="timeout">Время в секундах до отмены запроса</param>
         /// <param name="insecure">Признак необходимости игнорирования ошибок сертификатов</param>
         /// <returns></returns>
-        private static async System.Threading.Tasks.Task<ZabbixApiResponse<T>> GetResponse<T>(
+        private static async Task<ZabbixApiResponse<T>> GetResponse<T>(
             string uri,
             object data,
             string authToken = null,
@@ -200,19 +203,19 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
             bool insecure = false)
         {
             var jsonSerializer = new JsonSerializer { ContractResolver = new ZabbixLowercaseContractResolver() };
-            var content = new System.Net.Http.StringContent(
+            var content = new StringContent(
                 JObject.FromObject(data, jsonSerializer).ToString(),
                 Encoding.UTF8, "application/json");
 
             using var cts = CreateTimeoutCancelToken(timeout);
-            using var clientHandler = new System.Net.Http.HttpClientHandler { AllowAutoRedirect = false };
+            using var clientHandler = new HttpClientHandler { AllowAutoRedirect = false };
             if (insecure)
-                clientHandler.ServerCertificateCustomValidationCallback = System.Net.Http.HttpClientHandler.DangerousAcceptAnyServerCertificateValidator;
-            using var client = new System.Net.Http.HttpClient(clientHandler);
-            using var request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, uri)
+                clientHandler.ServerCertificateCustomValidationCallback = HttpClientHandler.DangerousAcceptAnyServerCertificateValidator;
+            using var client = new HttpClient(clientHandler);
+            using var request = new HttpRequestMessage(HttpMethod.Post, uri)
             {
                 Content = content,
-                Headers = { Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(BearerScheme, authToken) }
+                Headers = { Authorization = new AuthenticationHeaderValue(BearerScheme, authToken) }
             };
             using var response = await client.SendAsync(request, cts.Token);
             if (response.StatusCode is >= HttpStatusCode.Ambiguous and <= (HttpStatusCode)399) //3xx
@@ -220,14 +223,14 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
                 var location = response.Headers.Location;
 
                 if (string.IsNullOrWhiteSpace(location?.OriginalString))
-                    throw new System.Net.Http.HttpRequestException("Redirect URI is not defined.");
+                    throw new HttpRequestException("Redirect URI is not defined.");
 
                 if (!location.IsAbsoluteUri)
                     location = new Uri(new Uri(uri).GetLeftPart(UriPartial.Authority) + location);
 
                 // Токен и пароль в теле запроса не передаются на другой узел
                 if (!string.Equals(location.Host, new Uri(uri).Host, StringComparison.OrdinalIgnoreCase))
-                    throw new System.Net.Http.HttpRequestException($"Redirect to another host '{location.Host}' is not allowed.");
+                    throw new HttpRequestException($"Redirect to another host '{location.Host}' is not allowed.");
 
                 return await GetResponse<T>(location.OriginalString, data, authToken, timeout, insecure);
             }
@@ -242,7 +245,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         /// </summary>
         /// <param name="requestData">Данные для авторизации</param>
         /// <param name="timeout">Время в секундах до отмены запроса</param>
-        public async System.Threading.Tasks.Task<UserDataResult> Login(RequestData requestData, int timeout = DefaultTimeOut)
+        public async Task<UserDataResult> Login(RequestData requestData, int timeout = DefaultTimeOut)
         {
             if (requestData.Version == null)
                 throw new ArgumentException("Define the requestData.Version property before calling the Login method.");
@@ -250,10 +253,10 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
             if (requestData.SessionId != null)
                 return new UserDataResult { SessionId = requestData.SessionId };
 
-            dynamic data = new System.Dynamic.ExpandoObject();
+            dynamic data = new ExpandoObject();
             data.jsonrpc = "2.0";
             data.method = "user.login";
-            data.@params = new System.Dynamic.ExpandoObject();
+            data.@params = new ExpandoObject();
             data.@params.password = requestData.Password;
             data.@params.userData = true;
             data.id = GetNextId();
