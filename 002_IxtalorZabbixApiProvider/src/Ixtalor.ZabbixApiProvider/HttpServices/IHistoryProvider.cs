@@ -1,5 +1,6 @@
 using Ixtalor.ZabbixApiProvider.Models;
 using Ixtalor.ZabbixApiProvider.Models.Domain;
+using Ixtalor.ZabbixApiProvider.Models.Domain.Items;
 
 namespace Ixtalor.ZabbixApiProvider.HttpServices;
 
@@ -12,5 +13,5 @@ public interface IHistoryProvider
     /// Возвращает историю значений элемента данных за период.
     /// </summary>
     Task<IEnumerable<ZabbixValue>> GetValuesByItemId(RequestData requestData, long? itemId,
-        long startDate, long endDate, int type = 3, int? limit = null);
+        long startDate, long endDate, int type = (int)ZabbixItemValueType.NumericUnsigned, int? limit = null);
 }

@@ -56,8 +56,8 @@ public class EventProvider : IEventProvider
     {
         dynamic parameters = new ExpandoObject();
 
-        parameters.@object = 0;
-        parameters.source = 0;
+        parameters.@object = (int)ZabbixEventObjectType.Trigger;
+        parameters.source = (int)ZabbixEventSourceType.Trigger;
         if (output != null)
         {
             parameters.output = output;
@@ -93,18 +93,11 @@ public class EventProvider : IEventProvider
         
         result = await _triggerMacrosService.GetEventsRevealedMacrosValues(requestData, result);
         
-        IList<ZabbixEvent> events;
         if (lastEvents)
         {
-            var sortedEvents = new List<ZabbixEvent>();
-            sortedEvents.AddRange(result.OrderBy(x => x.EventId));
-            events = sortedEvents;
-        }
-        else
-        {
-            events = result;
+            result = result.OrderBy(x => x.EventId).ToList();
         }
 
-        return events;
+        return result;
     }
 }

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Ixtalor.ZabbixApiProvider.Models;
 using Ixtalor.ZabbixApiProvider.Models.Base;
 using Ixtalor.ZabbixApiProvider.Models.Domain;
+using Ixtalor.ZabbixApiProvider.Models.Domain.Items;
 
 namespace Ixtalor.ZabbixApiProvider.HttpServices.Implementation
 {
@@ -18,7 +19,7 @@ namespace Ixtalor.ZabbixApiProvider.HttpServices.Implementation
         }
 
         public async Task<IEnumerable<ZabbixValue>> GetValuesByItemId(RequestData requestData, long? itemId,
-            long startDate, long endDate, int type = 3,
+            long startDate, long endDate, int type = (int)ZabbixItemValueType.NumericUnsigned,
             int? limit = null)
         {
             if (itemId is null)
@@ -34,7 +35,7 @@ namespace Ixtalor.ZabbixApiProvider.HttpServices.Implementation
                 limit
             };
 
-            return (IEnumerable<ZabbixValue>?)await _zabbixProvider.Get<IList<ZValue>, IList<ZabbixValue>>(requestData,
+            return await _zabbixProvider.Get<IList<ZValue>, IList<ZabbixValue>>(requestData,
                        Type,
                        payload) ??
                    Array.Empty<ZabbixValue>();

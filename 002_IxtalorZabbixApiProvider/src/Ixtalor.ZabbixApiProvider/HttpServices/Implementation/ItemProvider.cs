@@ -82,7 +82,7 @@ public class ItemProvider(IZabbixProvider zabbixProvider) : IItemProvider
         ZabbixItemFilter? filter,
         ItemSelectParams selectParameters)
     {
-        dynamic parameters = new ExpandoObject { };
+        dynamic parameters = new ExpandoObject();
 
         parameters.output = selectParameters.Output;
 
@@ -148,7 +148,7 @@ public class ItemProvider(IZabbixProvider zabbixProvider) : IItemProvider
                 parameters.triggerids = filter.TriggerIds;
             }
 
-            dynamic innerParameters = new ExpandoObject { };
+            dynamic innerParameters = new ExpandoObject();
 
             if (filter.Enabled.HasValue)
             {

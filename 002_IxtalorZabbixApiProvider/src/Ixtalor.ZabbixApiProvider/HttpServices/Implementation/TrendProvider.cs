@@ -43,7 +43,7 @@ public class TrendProvider : ITrendProvider
         };
 
         var zObjects = await
-            _zabbixProvider.Get<IList<ZTrend>, IList<ZabbixTrend>>(requestData, Type, (object)parameters);
+            _zabbixProvider.Get<IList<ZTrend>, IList<ZabbixTrend>>(requestData, Type, parameters);
 
         return zObjects ?? Array.Empty<ZabbixTrend>();
     }

@@ -23,7 +23,7 @@ namespace Ixtalor.ZabbixApiProvider.Models.Domain.SelectParameters
                 return true;
 
             var invalidFields = SortField.Except(availableFields);
-            return invalidFields.Any() ? false : true;
+            return !invalidFields.Any();
         }
 
         /// <summary>
