@@ -9,14 +9,14 @@ namespace Ixtalor.Plugins.ZabbixEventsDataFlow.Extensions
     public static TimeSpan GetTimeout(this Config config, TimeSpan defaultValue, ILogger logger)
     {
       TimeSpan timeout = defaultValue;
-      var configTimeoutLst = config.Timeout;
+      var configTimeout = config.Timeout;
 
       // Переопределяем значение таймаута, если оно сконфигурировано в задаче.
-      if (configTimeoutLst > 0)
+      if (configTimeout > 0)
       {
-        timeout = TimeSpan.FromSeconds(configTimeoutLst);
+        timeout = TimeSpan.FromSeconds(configTimeout);
         logger.LogInformation($"Task configuration overrides default operation timeout " +
-          $"from {defaultValue.TotalSeconds} seconds to {configTimeoutLst} seconds.");
+          $"from {defaultValue.TotalSeconds} seconds to {configTimeout} seconds.");
       }
 
       return timeout;
