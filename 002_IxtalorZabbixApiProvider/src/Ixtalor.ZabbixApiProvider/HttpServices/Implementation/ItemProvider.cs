@@ -68,12 +68,12 @@ public class ItemProvider(IZabbixProvider zabbixProvider) : IItemProvider
             hostid = value.HostId
         });
 
-        var createdItem = await GetById(
+        var updatedItem = await GetById(
             requestData,
             itemResult?.Itemids.FirstOrDefault() ?? throw new Exception("Zabbix server did not return updated item."),
             new ItemSelectParams());
 
-        return createdItem ?? throw new Exception("Error while retrieving updated item.");
+        return updatedItem ?? throw new Exception("Error while retrieving updated item.");
     }
 
     /// <inheritdoc/>
