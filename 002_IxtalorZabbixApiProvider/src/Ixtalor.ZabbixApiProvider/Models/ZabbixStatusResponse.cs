@@ -1,7 +1,7 @@
 namespace Ixtalor.ZabbixApiProvider.Models
 {
     /// <summary>
-    /// Статус состояния соедленения и авторизации в Zabbix.
+    /// Статус состояния соединения и авторизации в Zabbix.
     /// </summary>
     public class ZabbixStatusResponse
     {

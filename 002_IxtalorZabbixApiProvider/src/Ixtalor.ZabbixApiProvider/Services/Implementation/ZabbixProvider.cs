@@ -275,7 +275,7 @@ namespace Ixtalor.ZabbixApiProvider.Services.Implementation
         }
 
         /// <summary>
-        /// Создание сокена завершения запроса по таймауту
+        /// Создание токена завершения запроса по таймауту
         /// </summary>
         private static CancellationTokenSource CreateTimeoutCancelToken(int timeout)
         {
